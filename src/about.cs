@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class about : MonoBehaviour {
+
+	public bool activ;  	
+	private GameObject play;
+	private GameObject g1;
+
+	// Use this for initialization
+	void Start () {
+		
+		play = GameObject.Find("play");
+		g1 = GameObject.Find("creators");
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+
+		Vector3 joint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		if(Input.GetMouseButtonUp(0))
+		{
+			RaycastHit2D hit = Physics2D.Raycast((Vector2) joint, Vector2.zero);
+			
+			if(hit.collider != null && hit.collider.gameObject == gameObject)
+			{
+				if(!activ)
+				{
+					g1.GetComponent<Animator>().Play("about_in");
+					play.SetActive(false);
+					activ = true;
+				}else
+				{
+					activ = false;
+					g1.GetComponent<Animator>().Play("about_out");
+					play.SetActive(true);
+				}
+			}
+		}
+	}
+}

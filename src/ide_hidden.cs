@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class ide_hidden : MonoBehaviour {
+		private bool cl;
+		private bool icl;
+		
+		public bool enable;
+		public GameObject ice;
+
+		// Use this for initialization
+		void Start () {
+			if(enable)
+				{
+				ice.SetActive(true);
+				cl = true;
+				}
+
+		}
+		
+		// Update is called once per frame
+		void Update () {
+
+			Vector3 joint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			if(Input.GetMouseButtonDown(0) )
+			{
+				RaycastHit2D hit1 = Physics2D.Raycast((Vector2) joint, Vector2.zero);
+				if(hit1.collider != null )
+				{
+					if(hit1.collider.gameObject == gameObject || hit1.collider.gameObject == ice)
+					{
+					
+						if(cl == false)
+						{
+
+							ice.SetActive(true);
+							cl = true;
+						}else
+							{
+
+							ice.SetActive(false);
+							cl = false;
+							}
+				}
+				}
+			}
+		}
+	}
