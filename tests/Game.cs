@@ -29,6 +29,14 @@ public abstract class Game {
 	protected int Count(string line) => Lines.Count(l => l == line);
 	string[] Lines => log.ToString().Split('\n', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries);
 
+	// Clicks the speaker twice: the sound goes off and comes back, and the GUI shows which.
+	protected static void Speaker(MonoBehaviour gui) {
+		foreach (var (volume, texture) in new[] { (0, "volume_off"), (1, "volume_on") }) {
+			Do("click 737 433");
+			Assert.Equal((volume, (float)volume, texture), (PlayerPrefs.GetInt("volume"), AudioListener.volume, Shows(gui, "volume")));
+		}
+	}
+
 	// The texture that a GUI script shows.
 	protected static string Shows(MonoBehaviour gui, string field) =>
 		((Texture)gui.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gui)).name;

@@ -103,11 +103,5 @@ public class MenuTests : Game {
 	}
 
 	[Fact]
-	public void Speaker_TurnsTheSoundOffAndOn() {
-		var gui = Object.FindObjectsOfType<GUI_menu>()[0];
-		Do("click 737 433");
-		Assert.Equal((0, 0f, "volume_off"), (PlayerPrefs.GetInt("volume"), AudioListener.volume, Shows(gui, "volume")));
-		Do("click 737 433");
-		Assert.Equal((1, 1f, "volume_on"), (PlayerPrefs.GetInt("volume"), AudioListener.volume, Shows(gui, "volume")));
-	}
+	public void Speaker_TurnsTheSoundOffAndOn() => Speaker(Object.FindObjectsOfType<GUI_menu>()[0]);
 }
