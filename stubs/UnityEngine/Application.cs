@@ -7,8 +7,9 @@ using System.Linq;
 namespace UnityEngine {
 	public static class Application {
 		public static int loadedLevel, levelCount;
-		// Host: builds level n's objects; set when the game has quit.
+		// Host: builds level n's objects.
 		public static System.Action<int> load;
+		// Host: set when the game has quit.
 		public static bool quit;
 		internal static int? pending;
 
