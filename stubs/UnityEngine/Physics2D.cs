@@ -27,7 +27,7 @@ namespace UnityEngine {
 
 		static Collider2D Live(GameObject o) {
 			var c = o?.GetComponent<Collider2D>();
-			return o != null && o.active && c != null && c.enabled ? c : null;
+			return c != null && c.enabled && o.active ? c : null;
 		}
 	}
 }
