@@ -16,6 +16,9 @@ public class Music : MonoBehaviour {
 	
 	private void Awake()
 	{
+		// The music kept from an earlier menu gives way to this one.
+		foreach (Music m in FindObjectsOfType<Music>())
+			if (m != this) Destroy(m.gameObject);
 		DontDestroyOnLoad(gameObject);
 	}
 

@@ -82,8 +82,9 @@ public class orange : MonoBehaviour {
 			aud = true;
 		}
 
-		// If the count is zero or above three, no case matches and no menu clip plays.
+		// No star shows the one-star menu; above three, no case matches and no menu clip plays.
 		switch (setting.stars) {
+		case 0:
 		case 1:
 			Objco.GetComponent<Animator>().Play("EndMenu_1");
 			break;

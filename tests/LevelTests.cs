@@ -31,8 +31,8 @@ public class LevelTests : Game {
 		Printed("level 1", "sound: game1");
 		Do("click 647 433");
 		Printed("level 0", "sound: MainMenu");
-		// The music kept from the first menu has stopped.
-		Assert.Equal(new[] { false, true }, System.Array.ConvertAll(Object.FindObjectsOfType<AudioSource>(), a => a.isPlaying));
+		// The music kept from the first menu is gone.
+		Assert.Equal(new[] { true }, System.Array.ConvertAll(Object.FindObjectsOfType<AudioSource>(), a => a.isPlaying));
 	}
 
 	[Fact]
@@ -54,10 +54,9 @@ public class LevelTests : Game {
 	}
 
 	[Fact]
-	public void Orange_OnThePandaWithNoStars_ShowsNoEndMenu() {
+	public void Orange_OnThePandaWithNoStars_ShowsTheEndMenu() {
 		Do("touch orange panda", "wait 1");
-		Printed("panda: panda_eat", "sound: good");
-		Assert.Equal(0, Count("EndMenu: EndMenu_0"));
+		Printed("panda: panda_eat", "sound: good", "EndMenu: EndMenu_1");
 	}
 
 	[Fact]
