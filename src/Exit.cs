@@ -6,10 +6,10 @@ public class Exit : MonoBehaviour {
 	
 
 	private GameObject play;
-	private GameObject g1;
-	private GameObject g2;
-	private GameObject g3;
-	private GameObject g4;
+	private GameObject panda_wanna_orange;
+	private GameObject orange_left;
+	private GameObject orange_right;
+	private GameObject about_button;
 
 
 
@@ -17,10 +17,10 @@ public class Exit : MonoBehaviour {
 	void Start () {
 		activ = true;
 		play = GameObject.Find("play");
-		g1 = GameObject.Find("panda_wanna_orange");
-		g2 = GameObject.Find("orange_left");
-		g3 = GameObject.Find("orange_rigth");
-		g4 = GameObject.Find("about_button");
+		panda_wanna_orange = GameObject.Find("panda_wanna_orange");
+		orange_left = GameObject.Find("orange_left");
+		orange_right = GameObject.Find("orange_rigth");
+		about_button = GameObject.Find("about_button");
 	
 	}
 	
@@ -49,10 +49,10 @@ public class Exit : MonoBehaviour {
 			
 
 				  play.SetActive(true);
-				   g1.SetActive(true);
-				   g2.SetActive (true);
-				   g3.SetActive (true);
-				  g4.SetActive(true);
+				   panda_wanna_orange.SetActive(true);
+				   orange_left.SetActive (true);
+				   orange_right.SetActive (true);
+				  about_button.SetActive(true);
 				}
 
 		}

@@ -8,7 +8,7 @@ public class Snike : MonoBehaviour {
 	
 	// Use this for initialization
 
-	private int c;
+	private int frames;
 
 	void Start () {
 	
@@ -19,10 +19,10 @@ public class Snike : MonoBehaviour {
 
 
 
-		if(enter > 0 && c < 30)
+		if(enter > 0 && frames < 30)
 		{
 			player.GetComponent<Rigidbody2D>().velocity = new Vector2(0, player.GetComponent<Rigidbody2D>().velocity.y);
-			c++;
+			frames++;
 		}
 
 
@@ -61,7 +61,7 @@ public class Snike : MonoBehaviour {
 		if(obj.GetComponent<Collider2D>().tag == "Player" || obj.GetComponent<Collider2D>().tag == "stone")
 		{
 			enter = 0;
-			c = 0;
+			frames = 0;
 		}
 
 	}

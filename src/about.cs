@@ -4,13 +4,13 @@ public class about : MonoBehaviour {
 
 	public bool activ;  	
 	private GameObject play;
-	private GameObject g1;
+	private GameObject creators;
 
 	// Use this for initialization
 	void Start () {
 		
 		play = GameObject.Find("play");
-		g1 = GameObject.Find("creators");
+		creators = GameObject.Find("creators");
 		
 	}
 	
@@ -27,13 +27,13 @@ public class about : MonoBehaviour {
 			{
 				if(!activ)
 				{
-					g1.GetComponent<Animator>().Play("about_in");
+					creators.GetComponent<Animator>().Play("about_in");
 					play.SetActive(false);
 					activ = true;
 				}else
 				{
 					activ = false;
-					g1.GetComponent<Animator>().Play("about_out");
+					creators.GetComponent<Animator>().Play("about_out");
 					play.SetActive(true);
 				}
 			}

@@ -22,9 +22,9 @@ public class button_no : MonoBehaviour {
 			if(hit1.collider != null && hit1.collider.gameObject == gameObject)
 			{
 
-				GameObject no = GameObject.Find("exit");
-				no.GetComponent<Animator>().Play("exit_out");
-				no.GetComponent<Exit>().activ = true;
+				GameObject exit = GameObject.Find("exit");
+				exit.GetComponent<Animator>().Play("exit_out");
+				exit.GetComponent<Exit>().activ = true;
 				play.SetActive(true);
 				
 				

@@ -8,7 +8,7 @@ public class generate_select_levels : MonoBehaviour {
 	public GameObject prev;
 	public int page;
 	public int old_page;
-	private int ol;
+	private int pages;
 	
 	// Use this for initialization
 	void Start () {
@@ -28,14 +28,14 @@ public class generate_select_levels : MonoBehaviour {
 		}
 		
 		
-		ol = Mathf.RoundToInt(setting.open_levels/10) +1;
+		pages = Mathf.RoundToInt(setting.open_levels/10) +1;
 		
 		if(page<=1)
 		{
 			prev.SetActive (false);
 		}
 		
-		if(ol>1)
+		if(pages>1)
 		{
 			
 			next.SetActive (true);
@@ -48,7 +48,7 @@ public class generate_select_levels : MonoBehaviour {
 			prev.SetActive (true);
 		}
 		
-		if(page>=ol)
+		if(page>=pages)
 		{
 			
 			next.SetActive (false);

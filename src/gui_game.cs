@@ -98,9 +98,9 @@ public class gui_game : MonoBehaviour {
 		}
 
 
-		float y1 = height*stars_0.height/1.5f/480f;
-		float x2 = width*stars_0.width/1.5f/800f;
-		GUI.DrawTexture(new Rect (x, 0, x2, y1), stars);
+		float stars_height = height*stars_0.height/1.5f/480f;
+		float stars_width = width*stars_0.width/1.5f/800f;
+		GUI.DrawTexture(new Rect (x, 0, stars_width, stars_height), stars);
 		
 		
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class ice : MonoBehaviour {
-	private bool cl;
+	private bool clicked;
 	// Use this for initialization
 	void Start () {
 	
@@ -13,14 +13,14 @@ public class ice : MonoBehaviour {
 		if(Input.GetMouseButton(0))
 		{
 			RaycastHit2D hit1 = Physics2D.Raycast((Vector2) joint, Vector2.zero);
-			if(hit1.collider != null && hit1.collider.gameObject == gameObject && cl == false)
+			if(hit1.collider != null && hit1.collider.gameObject == gameObject && clicked == false)
 			{
 				gameObject.GetComponent<Renderer>().enabled = false;
 				//Дополнительно выключается коллайдер не виден но работать должно
 				GetComponent<Collider2D>().enabled = false;
 				GetComponent<AudioSource>().Play();
 				Destroy(gameObject, 2);
-				cl = true;
+				clicked = true;
 
 			}
 		}

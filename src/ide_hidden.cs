@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class ide_hidden : MonoBehaviour {
-		private bool cl;
+		private bool shown;
 		private bool icl;
 		
 		public bool enable;
@@ -12,7 +12,7 @@ public class ide_hidden : MonoBehaviour {
 			if(enable)
 				{
 				ice.SetActive(true);
-				cl = true;
+				shown = true;
 				}
 
 		}
@@ -29,16 +29,16 @@ public class ide_hidden : MonoBehaviour {
 					if(hit1.collider.gameObject == gameObject || hit1.collider.gameObject == ice)
 					{
 					
-						if(cl == false)
+						if(shown == false)
 						{
 
 							ice.SetActive(true);
-							cl = true;
+							shown = true;
 						}else
 							{
 
 							ice.SetActive(false);
-							cl = false;
+							shown = false;
 							}
 				}
 				}

@@ -6,8 +6,8 @@ public class Music : MonoBehaviour {
 	public AudioClip game1;
 	public AudioClip theme;
 	
-	private AudioSource a;
-	private bool mode = false;
+	private AudioSource source;
+	private bool in_menu = false;
 	
 
 	private int level;
@@ -33,28 +33,28 @@ public class Music : MonoBehaviour {
 		
 		AudioListener.volume = PlayerPrefs.GetInt("volume");
 		
-		a = gameObject.AddComponent<AudioSource>();
+		source = gameObject.AddComponent<AudioSource>();
 
-		a.loop = true;
-
-
+		source.loop = true;
 
 
-		a.Stop();
+
+
+		source.Stop();
 		
 		if(Application.loadedLevel == 0)
 		{
-			mode = true;
+			in_menu = true;
 		}
 		
 		
-		if(mode)
+		if(in_menu)
 		{
 			theme = MainMenu;
 	
 		}
 
-		if(mode == false)
+		if(in_menu == false)
 		{
 			int n = Random.Range(1, 1);
 			switch(n)
@@ -68,24 +68,24 @@ public class Music : MonoBehaviour {
 		}
 
 		
-		a.clip = theme;
-		a.volume = 0.8f;
-		a.Play();
+		source.clip = theme;
+		source.volume = 0.8f;
+		source.Play();
 	}
 	void Update()
 	{
 		if(load==false && Application.loadedLevel > 0)
 		{
-			a.Stop();
-			a.clip = game1;
-			a.volume = 0.8f;
-			a.Play();
+			source.Stop();
+			source.clip = game1;
+			source.volume = 0.8f;
+			source.Play();
 			load = true;
 		}
 
 		if(load && Application.loadedLevel == 0)
 		{
-			a.Stop();
+			source.Stop();
 		}
 		
 	}

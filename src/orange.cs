@@ -69,13 +69,13 @@ public class orange : MonoBehaviour {
 			aud = true;
 		}
 
-		GameObject Objco = GameObject.Find("EndMenu");
-		Objco.GetComponent<Animator>().Play("EndMenu_fail");
+		GameObject end_menu = GameObject.Find("EndMenu");
+		end_menu.GetComponent<Animator>().Play("EndMenu_fail");
 	}
 	
 	void next_level () {
 
-		GameObject Objco = GameObject.Find ("EndMenu");
+		GameObject end_menu = GameObject.Find ("EndMenu");
 
 		if(!aud){
 			AudioSource.PlayClipAtPoint(good,  Vector3.zero);
@@ -86,13 +86,13 @@ public class orange : MonoBehaviour {
 		switch (setting.stars) {
 		case 0:
 		case 1:
-			Objco.GetComponent<Animator>().Play("EndMenu_1");
+			end_menu.GetComponent<Animator>().Play("EndMenu_1");
 			break;
 		case 2:
-			Objco.GetComponent<Animator>().Play("EndMenu_2");
+			end_menu.GetComponent<Animator>().Play("EndMenu_2");
 			break;
 		case 3:
-			Objco.GetComponent<Animator>().Play("EndMenu_3");
+			end_menu.GetComponent<Animator>().Play("EndMenu_3");
 			break;
 		}
 	}
