@@ -29,7 +29,7 @@ public class Snike : MonoBehaviour {
 		Vector3 joint1 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 	    if(Input.GetMouseButtonUp(0))
 		{
-			RaycastHit2D hit = Physics2D.Raycast((Vector2) joint1, Vector2.zero);
+			RaycastHit2D hit = Physics2D.Raycast(joint1, Vector2.zero);
 			
 			if(hit.collider != null && hit.collider.gameObject == gameObject)
 			{

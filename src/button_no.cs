@@ -18,7 +18,7 @@ public class button_no : MonoBehaviour {
 		Vector3 joint1 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		if(Input.GetMouseButton(0))
 		{
-			RaycastHit2D hit1 = Physics2D.Raycast((Vector2) joint1, Vector2.zero);
+			RaycastHit2D hit1 = Physics2D.Raycast(joint1, Vector2.zero);
 			if(hit1.collider != null && hit1.collider.gameObject == gameObject)
 			{
 

@@ -12,7 +12,7 @@ public class ice : MonoBehaviour {
 		Vector3 joint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		if(Input.GetMouseButton(0))
 		{
-			RaycastHit2D hit1 = Physics2D.Raycast((Vector2) joint, Vector2.zero);
+			RaycastHit2D hit1 = Physics2D.Raycast(joint, Vector2.zero);
 			if(hit1.collider != null && hit1.collider.gameObject == gameObject && clicked == false)
 			{
 				gameObject.GetComponent<Renderer>().enabled = false;

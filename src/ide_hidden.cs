@@ -23,7 +23,7 @@ public class ide_hidden : MonoBehaviour {
 			Vector3 joint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			if(Input.GetMouseButtonDown(0) )
 			{
-				RaycastHit2D hit1 = Physics2D.Raycast((Vector2) joint, Vector2.zero);
+				RaycastHit2D hit1 = Physics2D.Raycast(joint, Vector2.zero);
 				if(hit1.collider != null )
 				{
 					if(hit1.collider.gameObject == gameObject || hit1.collider.gameObject == ice)

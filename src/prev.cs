@@ -14,7 +14,7 @@ public class prev : MonoBehaviour {
 		Vector3 joint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		if(Input.GetMouseButtonUp(0))
 		{
-			RaycastHit2D hit = Physics2D.Raycast((Vector2) joint, Vector2.zero);
+			RaycastHit2D hit = Physics2D.Raycast(joint, Vector2.zero);
 			
 			if(hit.collider != null && hit.collider.gameObject == gameObject)
 			{
