@@ -58,7 +58,7 @@ public class Snike : MonoBehaviour {
 
 	void OnTriggerExit2D( Collider2D obj )
 	{
-		if(obj.GetComponent<Collider2D>().tag == "Player" || obj.GetComponent<Collider2D>().tag == "stone")
+		if(obj.tag == "Player" || obj.tag == "stone")
 		{
 			enter = 0;
 			frames = 0;
@@ -66,7 +66,7 @@ public class Snike : MonoBehaviour {
 
 	}
 	void OnTriggerEnter2D( Collider2D obj ) {
-			if(obj.GetComponent<Collider2D>().tag == "Player" || obj.GetComponent<Collider2D>().tag == "stone")
+			if(obj.tag == "Player" || obj.tag == "stone")
 			{
 
 			if(enter == 0)

@@ -30,31 +30,31 @@ public class orange : MonoBehaviour {
 
 	void OnTriggerEnter2D (Collider2D obj) {
 
-		if (obj.GetComponent<Collider2D>().tag == "star") {
+		if (obj.tag == "star") {
 
 			// The count rises one second later, but the collider is disabled at once, so a star is
 			// counted only once.
 			Invoke("starone",1);
-			obj.GetComponent<Collider2D> ().GetComponent<Animator> ().Play ("star_die");
-			obj.GetComponent<Collider2D> ().enabled = false;
-			Destroy(obj.GetComponent<Collider2D>().gameObject, 0.9f);
+			obj.GetComponent<Animator> ().Play ("star_die");
+			obj.enabled = false;
+			Destroy(obj.gameObject, 0.9f);
 			AudioSource.PlayClipAtPoint(star,  Vector3.zero);
   
 		}
 		
-		if (obj.GetComponent<Collider2D>().tag == "panda") {
-			obj.GetComponent<Collider2D>().GetComponent<Animator>().Play("panda_eat"); 
+		if (obj.tag == "panda") {
+			obj.GetComponent<Animator>().Play("panda_eat"); 
 			Vector3 dis = new Vector3(0f,0.4f,0f);
-			gameObject.transform.position = obj.GetComponent<Collider2D>().transform.position - dis;
+			gameObject.transform.position = obj.transform.position - dis;
 			Destroy(GetComponent<Rigidbody2D>());
 			Invoke("next_level",1);
 		}
 
-		if (obj.GetComponent<Collider2D>().tag == "batut") {
+		if (obj.tag == "batut") {
 			AudioSource.PlayClipAtPoint(batut, Vector3.zero);
 		}
 		
-		if (obj.GetComponent<Collider2D>().tag == "spikes") {
+		if (obj.tag == "spikes") {
 
             gameObject.GetComponent<Renderer>().enabled = false;
             Instantiate(DeathEffect, transform.position,new Quaternion());
