@@ -56,8 +56,7 @@ public class Music : MonoBehaviour {
 
 		if(in_menu == false)
 		{
-			int n = Random.Range(1, 1);
-			switch(n)
+			switch(Random.Range(1, 1))
 			{
 			case 1:
 				theme = game1;

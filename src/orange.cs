@@ -69,8 +69,7 @@ public class orange : MonoBehaviour {
 			aud = true;
 		}
 
-		GameObject end_menu = GameObject.Find("EndMenu");
-		end_menu.GetComponent<Animator>().Play("EndMenu_fail");
+		GameObject.Find("EndMenu").GetComponent<Animator>().Play("EndMenu_fail");
 	}
 	
 	void next_level () {
