@@ -1,4 +1,4 @@
-// Jobs 9 to 18 in level 1, entered from the menu through the level select.
+// The level's jobs in level 1, entered from the menu through the level select.
 using System.IO;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Jobs 1 to 8 and the menu's speaker, from the menu that Scenes.Boot() starts.
+// The menu's jobs, from the menu that Scenes.Boot() starts.
 using System.IO;
 using System.Linq;
 using UnityEngine;
